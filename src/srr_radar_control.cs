@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[System.Serializable]
+public class srr_radar_control : MonoBehaviour
+{
+	public string radar_name;
+
+	public virtual void Start()
+	{
+	}
+
+	/// <summary>
+	/// Flips the visibility of the single object named radar_name. A missing object is logged and
+	/// then skipped.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		RaycastHit hit = default(RaycastHit);
+		Camera mainCamera = Camera.mainCamera;
+		if (Physics.Raycast(mainCamera.ScreenPointToRay(Input.mousePosition), out hit))
+		{
+			GameObject gameObject = GameObject.Find(radar_name);
+			Debug.Log(RuntimeServices.op_Addition("activating ", gameObject));
+			if (!(gameObject == null) && !(gameObject.GetComponent<Renderer>() == null))
+			{
+				gameObject.GetComponent<Renderer>().enabled = !gameObject.GetComponent<Renderer>().enabled;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
