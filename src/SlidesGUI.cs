@@ -68,6 +68,7 @@ public class SlidesGUI : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		processSwipe();
+		drawBoxes();
 	}
 
 	/// <summary>
@@ -159,6 +160,8 @@ public class SlidesGUI : MonoBehaviour
 
 	public virtual void drawBoxes()
 	{
+		drawStartBox();
+		drawEndBox();
 	}
 
 	public virtual void drawStartBox()

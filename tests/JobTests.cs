@@ -125,4 +125,12 @@ public class JobTests
 		Assert.Equal(0, Slides().moveX);
 	}
 
+	[Fact]
+	public void FrameLabelsTheSwipeStartAndEndOnlyOnceRecorded()
+	{
+		Assert.Empty(Starting("Label", Run("frame")));
+		string[] lines = Run("touch 300 300 60 0 0.02", "touch 340 300 5 0 0.02", "frame");
+		Assert.Contains("Label Start (300, " + (Screen.height - 300) + ", 140, 40)", lines);
+		Assert.Contains("Label End (340, " + (Screen.height - 300) + ", 140, 40)", lines);
+	}
 }
