@@ -109,7 +109,9 @@ public static class Program
 	private static void Frame()
 	{
 		Broadcast("Update");
+		Event.current = new Event();
 		Broadcast("OnGUI");
+		Event.current = null;
 	}
 
 	private static void Broadcast(string methodName)

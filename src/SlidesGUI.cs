@@ -72,33 +72,35 @@ public class SlidesGUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Draws all fifteen slides and the menu button, then moves the strip on a single-finger drag.
-	/// Because it runs from both Update and OnGUI, one drag can move the strip more than once per
-	/// frame.
+	/// Draws all fifteen slides and the menu button during OnGUI, and moves the strip on a
+	/// single-finger drag outside it, so Update moves the strip once per frame.
 	/// </summary>
 	public virtual void processSwipe()
 	{
-		GUI.DrawTexture(rect_Slide1, slide06, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide2, slide07, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide3, slide08, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide4, slide09, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide5, slide11, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide6, slide12, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide7, slide13, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide8, slide14, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide9, slide15, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide10, slide16, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide11, slide18, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide12, slide19, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide13, slide20, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide14, slide21, ScaleMode.ScaleToFit, true, 1f);
-		GUI.DrawTexture(rect_Slide15, slide22, ScaleMode.ScaleToFit, true, 1f);
-		if (GUI.Button(new Rect(10, 10, 150, 50), "Return to Main Menu"))
+		if (Event.current != null)
 		{
-			// Uses scene index 1 from the build settings, not MANAGER's mainMenu name.
-			Application.LoadLevel(1);
+			GUI.DrawTexture(rect_Slide1, slide06, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide2, slide07, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide3, slide08, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide4, slide09, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide5, slide11, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide6, slide12, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide7, slide13, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide8, slide14, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide9, slide15, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide10, slide16, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide11, slide18, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide12, slide19, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide13, slide20, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide14, slide21, ScaleMode.ScaleToFit, true, 1f);
+			GUI.DrawTexture(rect_Slide15, slide22, ScaleMode.ScaleToFit, true, 1f);
+			if (GUI.Button(new Rect(10, 10, 150, 50), "Return to Main Menu"))
+			{
+				// Uses scene index 1 from the build settings, not MANAGER's mainMenu name.
+				Application.LoadLevel(1);
+			}
 		}
-		if (Input.touchCount != 1)
+		if (Input.touchCount != 1 || Event.current != null)
 		{
 			return;
 		}

@@ -116,6 +116,11 @@ namespace UnityEngine
 		public string name;
 	}
 
+	public class Event
+	{
+		public static Event current;
+	}
+
 	public struct Touch
 	{
 		public Vector2 position;

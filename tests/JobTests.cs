@@ -110,14 +110,14 @@ public class JobTests
 	}
 
 	[Fact]
-	public void SwipeMovesTheStripEachTimeProcessSwipeRunsAndRecordsStartAndEnd()
+	public void SwipeMovesTheStripOncePerFrameDrawingOnlyInOnGUIAndRecordsStartAndEnd()
 	{
-		Run("touch 300 300 60 0 0.02");
-		Assert.Equal(40, Slides().moveX);
-		Assert.Equal(50, Slides().rect_Slide1.x);
+		Assert.Equal(15, Starting("DrawTexture slide", Run("touch 300 300 60 0 0.02")).Length);
+		Assert.Equal(20, Slides().moveX);
+		Assert.Equal(30, Slides().rect_Slide1.x);
 		Assert.Equal(new Vector2(300, 300), Slides().swipeStart);
 		Run("touch 300 300 0 0 0.02");
-		Assert.Equal(40, Slides().moveX);
+		Assert.Equal(20, Slides().moveX);
 		Assert.True(Slides().swipeWasActive);
 		Assert.Contains("Swipe Complete", Run("touch 340 300 5 0 0.02"));
 		Assert.Equal(new Vector2(340, 300), Slides().swipeEnd);
