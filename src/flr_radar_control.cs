@@ -24,19 +24,19 @@ public class flr_radar_control : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			RaycastHit hit = default(RaycastHit);
+			RaycastHit hit;
 			Camera mainCamera = Camera.mainCamera;
 			// The ray only has to hit some collider, not necessarily this one.
 			if (Physics.Raycast(mainCamera.ScreenPointToRay(Input.mousePosition), out hit))
 			{
-				foreach (object radar in radars)
+				foreach (string radar in radars)
 				{
 					// Names that are missing, or objects without a Renderer, are skipped silently.
-					GameObject gameObject = GameObject.Find(radar is string ? (string)radar : (string)RuntimeServices.Coerce(radar, typeof(string)));
-					if (!(gameObject == null) && !(gameObject.GetComponent<Renderer>() == null))
+					GameObject radarObject = GameObject.Find(radar);
+					if (radarObject != null && radarObject.GetComponent<Renderer>() != null)
 					{
-						Debug.Log(RuntimeServices.op_Addition("activating ", gameObject));
-						gameObject.GetComponent<Renderer>().enabled = !gameObject.GetComponent<Renderer>().enabled;
+						Debug.Log("activating " + radarObject);
+						radarObject.GetComponent<Renderer>().enabled = !radarObject.GetComponent<Renderer>().enabled;
 					}
 				}
 			}

@@ -17,15 +17,15 @@ public class srr_radar_control : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		RaycastHit hit = default(RaycastHit);
+		RaycastHit hit;
 		Camera mainCamera = Camera.mainCamera;
 		if (Physics.Raycast(mainCamera.ScreenPointToRay(Input.mousePosition), out hit))
 		{
-			GameObject gameObject = GameObject.Find(radar_name);
-			Debug.Log(RuntimeServices.op_Addition("activating ", gameObject));
-			if (!(gameObject == null) && !(gameObject.GetComponent<Renderer>() == null))
+			GameObject radarObject = GameObject.Find(radar_name);
+			Debug.Log("activating " + radarObject);
+			if (radarObject != null && radarObject.GetComponent<Renderer>() != null)
 			{
-				gameObject.GetComponent<Renderer>().enabled = !gameObject.GetComponent<Renderer>().enabled;
+				radarObject.GetComponent<Renderer>().enabled = !radarObject.GetComponent<Renderer>().enabled;
 			}
 		}
 	}
