@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Serves as a radar toggle: an argument of 0 hides this object's renderer, while any other value
