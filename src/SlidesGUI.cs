@@ -131,11 +131,11 @@ public class SlidesGUI : MonoBehaviour
 		{
 			// A leftward swipe subtracts 20 and a rightward swipe adds 20. A delta.x of exactly
 			// zero leaves moveX unchanged.
-			if (!(swipeDelta.x >= 0))
+			if (swipeDelta.x < 0)
 			{
 				moveX -= 20;
 			}
-			else if (!(swipeDelta.x <= 0))
+			else if (swipeDelta.x > 0)
 			{
 				moveX += 20;
 			}
@@ -167,7 +167,7 @@ public class SlidesGUI : MonoBehaviour
 
 	public virtual void drawStartBox()
 	{
-		if (!(swipeStart == Vector2.zero))
+		if (swipeStart != Vector2.zero)
 		{
 			// Touch positions have their origin at the bottom left, but GUI coordinates start at
 			// the top left, so y is flipped. A start of exactly (0,0) is treated as unset.
@@ -180,7 +180,7 @@ public class SlidesGUI : MonoBehaviour
 
 	public virtual void drawEndBox()
 	{
-		if (!(swipeEnd == Vector2.zero))
+		if (swipeEnd != Vector2.zero)
 		{
 			float labelY = Screen.height - swipeEnd.y;
 			float labelX = swipeEnd.x;
