@@ -10,9 +10,9 @@ public class SceneLoadButton : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		UnityEngine.Debug.Log("Button pressed.");
+		Debug.Log("Button pressed.");
 		// The name must match a scene added to the build settings.
-		UnityEngine.Application.LoadLevel(scene);
+		Application.LoadLevel(scene);
 	}
 
 	public virtual void Main ()
